@@ -1,0 +1,96 @@
+namespace UpdaterDialogs
+{
+    partial class UpdatesAvailable
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private FontProvider.AntiAliasLabelAssist Title;
+        private FontProvider.AntiAliasLabelAssist InnerText;
+        private System.Windows.Forms.Button installButton;
+        private System.Windows.Forms.Button closeButton;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UpdatesAvailable));
+            this.Title = new FontProvider.AntiAliasLabelAssist();
+            this.InnerText = new FontProvider.AntiAliasLabelAssist();
+            this.installButton = new System.Windows.Forms.Button();
+            this.closeButton = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // Title
+            // 
+            resources.ApplyResources(this.Title, "Title");
+            this.Title.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.Title.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.Title.LinkColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.Title.Name = "Title";
+            this.Title.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.Title.VisitedLinkColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            // 
+            // InnerText
+            // 
+            resources.ApplyResources(this.InnerText, "InnerText");
+            this.InnerText.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.InnerText.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.InnerText.LinkColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.InnerText.Name = "InnerText";
+            this.InnerText.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            this.InnerText.VisitedLinkColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            // 
+            // installButton
+            // 
+            this.installButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            resources.ApplyResources(this.installButton, "installButton");
+            this.installButton.Name = "installButton";
+            this.installButton.UseVisualStyleBackColor = true;
+            this.installButton.Click += new System.EventHandler(this.installButton_Click);
+            // 
+            // closeButton
+            // 
+            this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            resources.ApplyResources(this.closeButton, "closeButton");
+            this.closeButton.Name = "closeButton";
+            this.closeButton.UseVisualStyleBackColor = true;
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
+            // 
+            // UpdatesAvailable
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.Controls.Add(this.installButton);
+            this.Controls.Add(this.closeButton);
+            this.Controls.Add(this.InnerText);
+            this.Controls.Add(this.Title);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Name = "UpdatesAvailable";
+            this.Load += new System.EventHandler(this.UpdatesAvailable_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
