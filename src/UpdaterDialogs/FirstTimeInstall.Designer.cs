@@ -1,3 +1,5 @@
+using Obrotro.WinFormsControls;
+
 namespace UpdaterDialogs
 {
     partial class FirstTimeInstall

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Obrotro.WinFormsControls.BasePages;
 using Obrotro.WinFormsControls;
 
 
