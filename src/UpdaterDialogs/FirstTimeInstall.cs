@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Text;
-using Obrotro.WinFormsControls.BasePages;
 using Obrotro.WinFormsControls;
 
 namespace UpdaterDialogs
@@ -137,16 +136,16 @@ namespace UpdaterDialogs
         private void FirstTimeInstall_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A close from the window frame is reported as None, so callers can tell it apart from
-            // a choice.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // a choice. Continue and the links close with DialogResult OK, which some runtimes
+            // also report as UserClosing.
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 // The user has closed the dialog from its window frame
                 result = DialogResult.None;
             }
             else
             {
-                // Any other close reason keeps OK for standard, or records Cancel when custom is
-                // checked.
+                // A choice keeps OK for standard, or records Cancel when custom is checked.
                 if (radioCustom.Checked)
                     result = DialogResult.Cancel;
             }
