@@ -202,9 +202,8 @@ namespace UpdaterDialogs
             uint i = 0;
             int count = 0;
 
-            // uiBufLen is in/out and is reset before each Cfg call that reuses it. After this
-            // loop's own call it still holds whatever the last string read left in it, not
-            // szValue's capacity.
+            // uiBufLen is in/out and is reset to the buffer's capacity before each Cfg call that
+            // reuses it, this loop's own call included.
             while (CfgEnumContainers(true, Path, i, szValue, ref uiBufLen))
             {
                 string Name = szValue.ToString();
@@ -264,6 +263,7 @@ namespace UpdaterDialogs
                 // taken from szValue before this point.
                 int num = EnumPendingUpdates(subPath, t);
                 count += num;
+                uiBufLen = (uint)szValue.Capacity;
                 i++;
                 count++;
             }
