@@ -15,7 +15,7 @@ namespace SystrayUE
         [STAThread]
         static int Main(string[] args)
         {
-            uint type = 0;
+            uint type;
             int id;
             if (args.Length == 2 && args[0] == "icon" && int.TryParse(args[1], out id))
             {
@@ -26,7 +26,9 @@ namespace SystrayUE
 
             string text = args.Length > 1 ? string.Join(" ", args, 1, args.Length - 1) : "";
             uint result;
-            switch (args.Length > 0 && uint.TryParse(args[0], out type) ? type : 0)
+            // A type that is missing or not a number is 0, which shows the usage line.
+            uint.TryParse(args.Length > 0 ? args[0] : "", out type);
+            switch (type)
             {
                 case InternalNotification_const.USER_NOTIFICATION_TYPE_COMPLEX_SETUP_TYPE:
                     result = Dialogs.ShowSetupType(type, 0, IntPtr.Zero);
