@@ -38,6 +38,16 @@ namespace UpdaterDialogs.Tests
         }
 
         /// <summary>
+        /// Presses the return key on a control, as the user does once it has the focus.
+        /// </summary>
+        public static void PressReturn(Control control)
+        {
+            control.Focus();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
+        /// <summary>
         /// Checks or unchecks a node as a mouse click does: the change, then AfterCheck ByMouse.
         /// </summary>
         public static void ClickCheckBox(Form form, TreeNode node, bool check)

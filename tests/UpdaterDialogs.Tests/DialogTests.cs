@@ -27,6 +27,7 @@ namespace UpdaterDialogs.Tests
         public void SetupTypeGivesTheChoiceOrRestartForTheFrame()
         {
             Assert.Equal(REBOOT, SetupType(f => Dialog.Click(f, "continueButton")));
+            Assert.Equal(REBOOT, SetupType(f => Dialog.PressReturn(Dialog.Find<LinkLabel>(f, "Title"))));
             Assert.Equal(CANCEL, SetupType(f =>
             {
                 Dialog.Find<RadioButton>(f, "radioCustom").Checked = true;
