@@ -147,12 +147,10 @@ namespace UpdaterDialogs
 
                         Marshal.Copy(hResMem, rawData, 0, (int)uiSize);
 
-                        // The stream is disposed right after FromStream, while GDI+ may still need
-                        // the stream for a Bitmap.
-                        using (MemoryStream stream = new MemoryStream(rawData))
-                        {
-                            icon = (Bitmap)Bitmap.FromStream(stream);
-                        }
+                        // The stream stays open, since GDI+ may read it again for as long as the
+                        // Bitmap lives; it holds only managed memory.
+                        MemoryStream stream = new MemoryStream(rawData);
+                        icon = (Bitmap)Bitmap.FromStream(stream);
 
                         FreeResource(hResInfo);
                     }
