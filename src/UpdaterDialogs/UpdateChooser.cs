@@ -146,9 +146,9 @@ namespace UpdaterDialogs
 
         /// <summary>
         /// Rebuilds the dynamic layout after a system preference change. The trees, labels and
-        /// button panel are removed by name and Load runs again, so the same names can be added
-        /// without duplicates. Unchecked choices in the old trees are lost, because the trees are
-        /// refilled from the store.
+        /// button panel are disposed by name, which also removes them, and Load runs again, so
+        /// the same names can be added without duplicates. Unchecked choices in the old trees are
+        /// lost, because the trees are refilled from the store.
         /// </summary>
         public void UserPreferenceChanged(object sender, UserPreferenceChangedEventArgs e)
         {
@@ -163,23 +163,23 @@ namespace UpdaterDialogs
             //so all components are checked before disposing them
             if (Controls.ContainsKey("updatesTree"))
             {
-                Controls.RemoveByKey("updatesTree");
+                Controls["updatesTree"].Dispose();
             }
             if (Controls.ContainsKey("uninstallTree"))
             {
-                Controls.RemoveByKey("uninstallTree");
+                Controls["uninstallTree"].Dispose();
             }
             if (Controls.ContainsKey("uninstallText"))
             {
-                Controls.RemoveByKey("uninstallText");
+                Controls["uninstallText"].Dispose();
             }
             if (Controls.ContainsKey("updatesText"))
             {
-                Controls.RemoveByKey("updatesText");
+                Controls["updatesText"].Dispose();
             }
             if (Controls.ContainsKey("ButtonPanel"))
             {
-                Controls.RemoveByKey("ButtonPanel");
+                Controls["ButtonPanel"].Dispose();
             }
 
             // Load ignores both of its arguments, so nulls are fine here.

@@ -210,6 +210,7 @@ namespace UpdaterDialogs
             UpdateChooser updateChooser = new UpdateChooser();
             updateChooser.ShowDialog();
             DialogResult dialogResult = updateChooser.GetReturnValue();
+            updateChooser.Dispose();
             switch (dialogResult)
             {
                 case DialogResult.OK: return (uint)Constants.swrc.REBOOT;
@@ -241,6 +242,7 @@ namespace UpdaterDialogs
                     }
             }
 
+            setupType.Dispose();
             setupType = null;
 
             return result;
@@ -274,6 +276,8 @@ namespace UpdaterDialogs
             {
                 result = (uint)Constants.swrc.CANCEL;
             }
+
+            updates.Dispose();
 
             return result;
         }
