@@ -158,14 +158,14 @@ namespace UpdaterDialogs
 			uint hCurrentThread = 0;
 			uint hForegroundThread = 0;
 
-			bool bAttached = UpdaterDialogs.AttachToForeground(ref hCurrentThread, ref hForegroundThread);
+			bool bAttached = UpdaterDialogs.AttachToForeground(ref hForegroundThread, ref hCurrentThread);
 
 			this.BringToFront();
 
 			// Detach only when attach succeeded, so the two calls stay paired around BringToFront.
 			if (bAttached)
 			{
-				UpdaterDialogs.DetachFromForeground(hCurrentThread, hForegroundThread);
+				UpdaterDialogs.DetachFromForeground(hForegroundThread, hCurrentThread);
 			}
 		}
 

@@ -102,13 +102,13 @@ namespace UpdaterDialogs
             uint hCurrentThread = 0;
             uint hForegroundThread = 0;
 
-            bool bAttached = UpdaterDialogs.AttachToForeground(ref hCurrentThread, ref hForegroundThread);
+            bool bAttached = UpdaterDialogs.AttachToForeground(ref hForegroundThread, ref hCurrentThread);
 
             this.BringToFront();
 
             if (bAttached)
             {
-                UpdaterDialogs.DetachFromForeground(hCurrentThread, hForegroundThread);
+                UpdaterDialogs.DetachFromForeground(hForegroundThread, hCurrentThread);
             }
         }
     }
