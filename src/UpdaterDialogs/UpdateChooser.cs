@@ -222,7 +222,7 @@ namespace UpdaterDialogs
                 // The tag keeps the raw container name, without the reboot suffix added to the
                 // text, so SetInstallFlag and SetSelectedFlag can rebuild the store path from
                 // tags.
-                t.Tag = (object)szValue.ToString();
+                t.Tag = szValue.ToString();
 
                 szDescription.Length = 0;
                 szVersion.Length = 0;
@@ -261,8 +261,7 @@ namespace UpdaterDialogs
 
                 // The recursive call reuses the shared StringBuilders, so Name and the tag must be
                 // taken from szValue before this point.
-                int num = EnumPendingUpdates(subPath, t);
-                count += num;
+                count += EnumPendingUpdates(subPath, t);
                 uiBufLen = (uint)szValue.Capacity;
                 i++;
                 count++;
@@ -331,10 +330,8 @@ namespace UpdaterDialogs
         private static string Remove_ShortCut(string s)
         {
             Regex r = new Regex("\\(&[A-Z]\\)|&", RegexOptions.IgnoreCase); 
-            string temp;
 
-            temp = r.Replace(s, "");
-            return temp;
+            return r.Replace(s, "");
         }
 
         private void UpdateChooser_Load(object sender, System.EventArgs e)
@@ -344,16 +341,15 @@ namespace UpdaterDialogs
             int heightDiff = Height - ClientRectangle.Height;
 
             /* Set proper location of updaterPhrase and change dialog window size accordingly. */
-            Point point = Title.Location;
             // y is the running top edge for the next control. Each block moves it down by the
             // block's height plus a 10 px gap.
-            int y = point.Y + Title.Height + 10;
+            int y = Title.Location.Y + Title.Height + 10;
 
             ResourceManager rm = new ResourceManager(typeof(UpdateChooser));
-            TreeNode tn = new TreeNode();
-            int uninstallCount = EnumPendingUpdates("PendingUninstalls", tn);
-            TreeNode tn2 = new TreeNode();
-            int updateCount = EnumPendingUpdates("PendingUpdates", tn2);
+            TreeNode uninstallRoot = new TreeNode();
+            int uninstallCount = EnumPendingUpdates("PendingUninstalls", uninstallRoot);
+            TreeNode updateRoot = new TreeNode();
+            int updateCount = EnumPendingUpdates("PendingUpdates", updateRoot);
 
             if (uninstallCount > 0)
             {
@@ -375,7 +371,7 @@ namespace UpdaterDialogs
                 t.ShowNodeToolTips = true;
 
                 FontProvider.FormatControl_Text(t);
-                foreach (TreeNode n in tn.Nodes)
+                foreach (TreeNode n in uninstallRoot.Nodes)
                 {
                     t.Nodes.Add(n);
                 }
@@ -385,15 +381,13 @@ namespace UpdaterDialogs
                 Controls.Add(t);
                 t.ExpandAll();
 
-                point = t.Location;
-                y = point.Y + t.Height + 10;
-                string repTitle = Remove_ShortCut(l.Text);
-                t.AccessibleName = repTitle;
+                y = t.Location.Y + t.Height + 10;
+                t.AccessibleName = Remove_ShortCut(l.Text);
             }
 
             if (updateCount > 0)
             {
-                int compState = y;
+                int updatesTop = y;
 
                 // The "updates" caption is needed only when both trees are shown, to tell them
                 // apart.
@@ -404,23 +398,22 @@ namespace UpdaterDialogs
                     FontProvider.AntiAliasLabel u = new FontProvider.AntiAliasLabel();
                     u.Name = "updatesText";
                     FontProvider.FormatControl_Text(u, rm.GetString("updatesText"));
-                    u.Location = new Point((Title.Location.X), compState);
+                    u.Location = new Point((Title.Location.X), updatesTop);
                     Controls.Add(u);
 
-                    point = u.Location;
-                    compState = point.Y + u.Height + 5; 
+                    updatesTop = u.Location.Y + u.Height + 5; 
                 }
 
                 TreeView v = new TreeView();
                 v.Name = "updatesTree";
-                v.Location = new Point((Title.Location.X), compState);
+                v.Location = new Point((Title.Location.X), updatesTop);
                 v.ShowRootLines = false;
                 v.CheckBoxes = true;
                 v.Scrollable = true;
                 v.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(Tree_AfterCheck);
                 v.ShowNodeToolTips = true;
                 FontProvider.FormatControl_Text(v);
-                foreach (TreeNode n in tn2.Nodes)
+                foreach (TreeNode n in updateRoot.Nodes)
                 {
                     v.Nodes.Add(n);
                 }
@@ -430,8 +423,7 @@ namespace UpdaterDialogs
 
                 if (Controls.ContainsKey("updatesText"))
                 {
-                    string updatesTree = Remove_ShortCut(Controls["updatesText"].Text);
-                    v.AccessibleName = updatesTree;
+                    v.AccessibleName = Remove_ShortCut(Controls["updatesText"].Text);
 
                     Controls["updatesText"].Width = v.Width;
                 }
@@ -444,8 +436,7 @@ namespace UpdaterDialogs
                     FontProvider.FormatControl_Title(Title, rm.GetString("choosePlugins"));
                 }
 
-                point = v.Location;
-                y = point.Y + v.Height + 10;
+                y = v.Location.Y + v.Height + 10;
 
             }
             else if (uninstallCount > 0)
@@ -521,11 +512,11 @@ namespace UpdaterDialogs
         /// Recursive: returns true if any node at any depth is checked. An empty collection returns
         /// false.
         /// </summary>
-        public bool IsAnyNodeChecked(System.Windows.Forms.TreeNodeCollection Node)
+        public bool IsAnyNodeChecked(System.Windows.Forms.TreeNodeCollection Nodes)
         {
             bool isAnyChecked = false;
 
-            foreach (TreeNode N in Node)
+            foreach (TreeNode N in Nodes)
             {
                 if (N.Nodes.Count > 0)
                 {
@@ -562,9 +553,9 @@ namespace UpdaterDialogs
             }
         }
 
-        public void CheckAllNodes(System.Windows.Forms.TreeNodeCollection Node, bool Checked)
+        public void CheckAllNodes(System.Windows.Forms.TreeNodeCollection Nodes, bool Checked)
         {
-            foreach (TreeNode N in Node)
+            foreach (TreeNode N in Nodes)
             {
                 CheckAllNodes(N.Nodes, Checked);
                 N.Checked = Checked;
@@ -590,7 +581,7 @@ namespace UpdaterDialogs
             CfgSetBoolean(true, RootName + "\\" + name + "\\Install", bInstall);
         }
 
-        private void SetSelectedFlag(string RootName, TreeNode node, bool bInstall)
+        private void SetSelectedFlag(string RootName, TreeNode node, bool bSelected)
         {
             TreeNode parentNode = node.Parent;
             string name = (string)node.Tag;
@@ -601,7 +592,7 @@ namespace UpdaterDialogs
                 parentNode = parentNode.Parent;
             }
 
-            CfgSetBoolean(true, RootName + "\\" + name + "\\Selected", bInstall);
+            CfgSetBoolean(true, RootName + "\\" + name + "\\Selected", bSelected);
         }
 
         private void SetFlagForCheckedNodes(string RootName, TreeNodeCollection Nodes, bool install)
