@@ -59,11 +59,9 @@ namespace UpdaterDialogs
 			this.AccessibleDescription = this.Title.Text;
 			// The mnemonic is stripped so the screen reader name has no ampersand. For example,
 			// "&Standard" becomes "Standard".
-			string text = Remove_ShortCut(radioStandard.Text);
-			radioStandard.AccessibleName = text + " " + label1.Text;
+			radioStandard.AccessibleName = Remove_ShortCut(radioStandard.Text) + " " + label1.Text;
 
-			text = Remove_ShortCut(radioCustom.Text);
-			radioCustom.AccessibleName = text + " " + label2.Text;
+			radioCustom.AccessibleName = Remove_ShortCut(radioCustom.Text) + " " + label2.Text;
 
 			// Listen for UserPreferenceChange to make changes based on font sizing.
 			Microsoft.Win32.SystemEvents.UserPreferenceChanged += new Microsoft.Win32.UserPreferenceChangedEventHandler(UserPreferenceChanged);

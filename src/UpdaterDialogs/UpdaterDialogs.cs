@@ -98,7 +98,7 @@ namespace UpdaterDialogs
             // zero-message probe with a 100 ms abort-if-hung timeout avoids attaching to a hung
             // thread, which could freeze this one. A nonzero return from the probe means it
             // succeeded.
-            if ((uint)foreThreadId != currThreadId)
+            if (foreThreadId != currThreadId)
             {
                 UIntPtr res;
                 if ((IntPtr.Zero != SendMessageTimeout(hWnd, 0, UIntPtr.Zero, IntPtr.Zero
@@ -122,8 +122,7 @@ namespace UpdaterDialogs
             String path = System.String.Empty;
             try
             {
-                String thisPath = Assembly.GetExecutingAssembly().Location;
-                path = Path.GetDirectoryName(thisPath);
+                path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 path += "\\ResourceKeeper.dll";
             }
             catch
@@ -173,7 +172,6 @@ namespace UpdaterDialogs
                 RebootDialog = new RebootRequired(StatusTitle, StatusText, DialogType, reminder);
                 RebootDialog.ShowDialog();
 
-                uint rebootTimeoutNag = 0;
                 DialogResult dialogResult = RebootDialog.GetReturnValue();
                 switch (dialogResult)
                 {
@@ -184,8 +182,7 @@ namespace UpdaterDialogs
                         }
                     default:
                         {
-                            rebootTimeoutNag = RebootDialog.GetRebootTimeoutNagValue();
-                            CfgSetUInt(true, "RebootNagTimeOut", rebootTimeoutNag);
+                            CfgSetUInt(true, "RebootNagTimeOut", RebootDialog.GetRebootTimeoutNagValue());
                             break;
                         }
                 }
@@ -243,7 +240,6 @@ namespace UpdaterDialogs
             }
 
             setupType.Dispose();
-            setupType = null;
 
             return result;
         }
